@@ -281,6 +281,58 @@ namespace TESTSERVERLib
 
 	}
 
+	// Events of the TestManager object, raised through ITestManagerEvents_EventProvider.
+	[ComEventInterface(typeof(ITestManagerEvents), typeof(ITestManagerEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden), ]
+	public interface ITestManagerEvents_Event
+	{
+		event ITestManagerEvents_OnRequestValidationEventHandler OnRequestValidation;
+
+		event ITestManagerEvents_OnIdleAfterReplayEventHandler OnIdleAfterReplay;
+
+		event ITestManagerEvents_OnIdleOwlEventHandler OnIdleOwl;
+	}
+
+	internal sealed partial class ITestManagerEvents_EventProvider
+	{
+		#region ITestManagerEvents_Event events
+		event ITestManagerEvents_OnRequestValidationEventHandler ITestManagerEvents_Event.OnRequestValidation
+		{
+			add { this.add_OnRequestValidation(value); }
+			remove { this.remove_OnRequestValidation(value); }
+		}
+
+		event ITestManagerEvents_OnIdleAfterReplayEventHandler ITestManagerEvents_Event.OnIdleAfterReplay
+		{
+			add { this.add_OnIdleAfterReplay(value); }
+			remove { this.remove_OnIdleAfterReplay(value); }
+		}
+
+		event ITestManagerEvents_OnIdleOwlEventHandler ITestManagerEvents_Event.OnIdleOwl
+		{
+			add { this.add_OnIdleOwl(value); }
+			remove { this.remove_OnIdleOwl(value); }
+		}
+
+		#endregion
+		private void Finalize()
+		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint == null)
+				{
+					return;
+				}
+				foreach (ITestManagerEvents_SinkHelper eventSink in m_aEventSinkHelpers)
+				{
+					m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+
 	// Dual interface for an object which you can queue  reqeust and ask for test creation
 	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("CC55D734-B7FB-4EF1-90E0-FB74C4CAF7E1"), ]
 	public interface ITestManager
@@ -410,6 +462,12 @@ namespace TESTSERVERLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(2)]
 		public virtual extern void WriteCoverageData([In, MarshalAs(UnmanagedType.BStr)] string logFile, [In, MarshalAs(UnmanagedType.BStr)] string testName, [MarshalAs(UnmanagedType.BStr), Out] out string result);
+	}
+
+	// Coclass interface of the CodeCoverage object.
+	[ComImport, Guid("AB0F3DF9-4D11-43DA-84AC-6F3CA42B7438"), CoClass(typeof(CodeCoverageClass)), ]
+	public interface CodeCoverage : ICodeCoverage
+	{
 	}
 
 	// Dual interface for collecting code coverage data.
