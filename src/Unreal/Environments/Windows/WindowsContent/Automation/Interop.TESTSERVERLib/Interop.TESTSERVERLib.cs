@@ -119,7 +119,7 @@ namespace TESTSERVERLib
 		private void Init()
 		{
 			IConnectionPoint pCPoint = null;
-			Guid uuid = new Guid(0xcc55d734, 0xb7fb, 0x4ef1, 0x90, 0xe0, 0xfb, 0x74, 0xc4, 0xca, 0xf7, 0xe7);
+			Guid uuid = typeof(ITestManagerEvents).GUID;
 
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out pCPoint);
 			this.m_ConnectionPoint = pCPoint;
