@@ -118,11 +118,9 @@ namespace TESTSERVERLib
 		#region Helper methods
 		private void Init()
 		{
-			IConnectionPoint pCPoint = null;
 			Guid uuid = typeof(ITestManagerEvents).GUID;
 
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out pCPoint);
-			this.m_ConnectionPoint = pCPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -138,9 +136,7 @@ namespace TESTSERVERLib
 					this.Init();
 				}
 				ITestManagerEvents_SinkHelper eventSink = new ITestManagerEvents_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise(eventSink, out cookie);
-				eventSink.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(eventSink, out eventSink.m_dwCookie);
 				eventSink.m_OnRequestValidationDelegate = theEvent;
 				this.m_aEventSinkHelpers.Add(eventSink);
 			}
@@ -184,9 +180,7 @@ namespace TESTSERVERLib
 					this.Init();
 				}
 				ITestManagerEvents_SinkHelper eventSink = new ITestManagerEvents_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise(eventSink, out cookie);
-				eventSink.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(eventSink, out eventSink.m_dwCookie);
 				eventSink.m_OnIdleAfterReplayDelegate = theEvent;
 				this.m_aEventSinkHelpers.Add(eventSink);
 			}
@@ -230,9 +224,7 @@ namespace TESTSERVERLib
 					this.Init();
 				}
 				ITestManagerEvents_SinkHelper eventSink = new ITestManagerEvents_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise(eventSink, out cookie);
-				eventSink.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(eventSink, out eventSink.m_dwCookie);
 				eventSink.m_OnIdleOwlDelegate = theEvent;
 				this.m_aEventSinkHelpers.Add(eventSink);
 			}
