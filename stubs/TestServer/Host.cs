@@ -13,7 +13,7 @@ namespace TestServer
 		private static ITestTargetController controller;
 
 		[DllImport("ole32.dll")]
-		private static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory, int context, int flags, out int cookie);
+		private static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory, RegistrationClassContext context, RegistrationConnectionType flags, out int cookie);
 
 		/// <summary>Starts the test server once per process and returns the application's controller.</summary>
 		public static ITestTargetController Start()
@@ -45,7 +45,7 @@ namespace TestServer
 		{
 			Guid clsid = comClass.GUID;
 			int cookie;
-			Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, new ClassFactory(instance), 1, 1, out cookie));
+			Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, new ClassFactory(instance), RegistrationClassContext.InProcessServer, RegistrationConnectionType.MultipleUse, out cookie));
 		}
 	}
 
